@@ -1,0 +1,25 @@
+namespace WindowsApplication1.My
+{
+    internal sealed partial class MySettings : global::System.Configuration.ApplicationSettingsBase {
+    }
+}
+
+namespace WindowsApplication1.My
+{
+    
+    [global::Microsoft.VisualBasic.HideModuleNameAttribute()]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::Microsoft.VisualBasic.CompilerServices.StandardModuleAttribute()]
+    internal sealed class MySettingsProperty
+    {
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("My.Settings")]
+        internal static global::WindowsApplication1.My.MySettings Settings
+        {
+            get
+            {
+                return global::WindowsApplication1.My.MySettings.Default;
+            }
+        }
+    }
+}
