@@ -16,8 +16,6 @@ static unsigned char *bmp;
 int OpenClipboard(int hwnd)
 {
     (void)hwnd;
-    if (opened)
-        return 0;
     opened = 1;
     return 1;
 }
