@@ -1,6 +1,7 @@
 /* Stand-in for recoanpr.dll, the plate recognition library that ANPRDemo.cs declares; only the
- * calls the form makes. Real plate finding is not rebuilt: Tesseract reads the DIB, and each
- * non-empty line of text it finds is one plate, with the line's confidence (0-100). */
+ * calls the form makes, and the alternative-character query. Real plate finding is not rebuilt:
+ * Tesseract reads the DIB, and each non-empty line of text it finds is one plate, with the line's
+ * confidence (0-100); each character has one alternative, the character read. */
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
@@ -11,6 +12,8 @@
 #define ANPR_ERR_INVALIDSESSION -2
 #define ANPR_ERR_INVALIDDIBHANDLE -3
 #define ANPR_ERR_INVALIDPLATEINDEX -4
+#define ANPR_ERR_INVALIDCHARINDEX -5
+#define ANPR_ERR_INVALIDCHARALTERNATIVEINDEX -6
 
 #define MAX_SESSIONS 64
 
@@ -181,5 +184,21 @@ int ANPR_GetPlateConfidence(int Session, int PlateIndex, int *Confidence)
     int err = check_plate(s, PlateIndex);
     if (err == ANPR_ERR_OK)
         *Confidence = s->confidences[PlateIndex];
+    return err;
+}
+
+int ANPR_GetAltCharacterValue(int Session, int PlateIndex, int CharIndex, int AlternativeIndex,
+                              char *Buffer)
+{
+    struct session *s = find(Session);
+    int err = check_plate(s, PlateIndex);
+    if (err == ANPR_ERR_OK && (CharIndex < 0 || CharIndex >= (int)strlen(s->values[PlateIndex])))
+        err = ANPR_ERR_INVALIDCHARINDEX;
+    else if (err == ANPR_ERR_OK && AlternativeIndex != 0)
+        err = ANPR_ERR_INVALIDCHARALTERNATIVEINDEX;
+    if (err == ANPR_ERR_OK) {
+        Buffer[0] = s->values[PlateIndex][CharIndex];
+        Buffer[1] = '\0';
+    }
     return err;
 }

@@ -42,6 +42,9 @@ namespace WindowsApplication1.Tests
                 int confidence = -1;
                 Assert.Equal(0, Anpr.ANPR_GetPlateValue(ht, i, buffer));
                 values[i] = buffer.ToString();
+                var alternative = new StringBuilder(16);
+                Assert.Equal(0, Anpr.ANPR_GetAltCharacterValue(ht, i, 0, 0, alternative));
+                Assert.Equal(values[i].Substring(0, 1), alternative.ToString());
                 Assert.Equal(0, Anpr.ANPR_GetPlateConfidence(ht, i, ref confidence));
                 Assert.InRange(confidence, 0, 100);
             }

@@ -96,7 +96,7 @@ namespace WindowsApplication1.ANPRDemo
            int PlateIndex,
            int CharIndex,
            int AlternativeIndex,
-           string Buffer);
+           StringBuilder Buffer);
         [DllImport("recoanpr.dll", CharSet = CharSet.Ansi)]
         public extern static int ANPR_GetAltCharacterConfidence(
            int Session,
