@@ -94,6 +94,7 @@ namespace WindowsApplication1 {
             }
 	
             Clipbrd.OpenClipboard(0);
+            try {
 
             //retrieve handle
     	    Int32 DIBHandle = Clipbrd.GetClipboardData(CF_DIB);
@@ -103,7 +104,7 @@ namespace WindowsApplication1 {
 	
 	        // Recognize
             int Count_sent;
-            Count_sent = ANPRDemo.ANPRDemo.ANPR_Recognize(ht, DIBHandle);
+            Count_sent = err < 0 ? err : ANPRDemo.ANPRDemo.ANPR_Recognize(ht, DIBHandle);
 
             if (Count_sent >= 0) {
 		        // Get number of license plates
@@ -115,8 +116,8 @@ namespace WindowsApplication1 {
                         if (err >= 0) {
                             // Get license plate confidence
                             err = ANPRDemo.ANPRDemo.ANPR_GetPlateConfidence(ht, i, ref Confidence);
+                            Interaction.MsgBox("Recognized palte: " + Buffer.ToString(), MsgBoxStyle.OkOnly, null);
                         }
-                        Interaction.MsgBox("Recognized palte: " + Buffer.ToString(), MsgBoxStyle.OkOnly, null);
 
                     }
                 }
@@ -125,7 +126,9 @@ namespace WindowsApplication1 {
 			// Terminate recognition session
 			err = ANPRDemo.ANPRDemo.ANPR_Done(ht);
 
+            } finally {
             Clipbrd.CloseClipboard();
+            }
 		}
     }
 }
