@@ -80,7 +80,7 @@ namespace WindowsApplication1 {
         }
 
         private void Button1_Click(object sender, EventArgs e) {
-            int ht = 0, i, err;
+            int Session = 0, i, err;
             int Confidence = 0;
             int Count = 0;
             StringBuilder Buffer = new StringBuilder(65536);
@@ -100,22 +100,21 @@ namespace WindowsApplication1 {
     	    Int32 DIBHandle = Clipbrd.GetClipboardData(CF_DIB);
 
             // Init recognition sessions
-            err = ANPRDemo.ANPRDemo.ANPR_Init("demo", "demo", ref ht);
+            err = ANPRDemo.ANPRDemo.ANPR_Init("demo", "demo", ref Session);
 	
 	        // Recognize
-            int Count_sent;
-            Count_sent = err < 0 ? err : ANPRDemo.ANPRDemo.ANPR_Recognize(ht, DIBHandle);
+            int RecognizedCount = err < 0 ? err : ANPRDemo.ANPRDemo.ANPR_Recognize(Session, DIBHandle);
 
-            if (Count_sent >= 0) {
+            if (RecognizedCount >= 0) {
 		        // Get number of license plates
-                err = ANPRDemo.ANPRDemo.ANPR_GetNumPlates(ht, ref Count);
+                err = ANPRDemo.ANPRDemo.ANPR_GetNumPlates(Session, ref Count);
                 if (err >= 0) {
-                    for (i = 0; i <= Count_sent - 1; i++) {
+                    for (i = 0; i <= RecognizedCount - 1; i++) {
                         // Get license plate text
-                        err = ANPRDemo.ANPRDemo.ANPR_GetPlateValue(ht, i, Buffer);
+                        err = ANPRDemo.ANPRDemo.ANPR_GetPlateValue(Session, i, Buffer);
                         if (err >= 0) {
                             // Get license plate confidence
-                            err = ANPRDemo.ANPRDemo.ANPR_GetPlateConfidence(ht, i, ref Confidence);
+                            err = ANPRDemo.ANPRDemo.ANPR_GetPlateConfidence(Session, i, ref Confidence);
                             Interaction.MsgBox("Recognized palte: " + Buffer.ToString(), MsgBoxStyle.OkOnly, null);
                         }
 
@@ -124,7 +123,7 @@ namespace WindowsApplication1 {
             }
 
 			// Terminate recognition session
-			err = ANPRDemo.ANPRDemo.ANPR_Done(ht);
+			err = ANPRDemo.ANPRDemo.ANPR_Done(Session);
 
             } finally {
             Clipbrd.CloseClipboard();
