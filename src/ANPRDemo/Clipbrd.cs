@@ -5,7 +5,7 @@ namespace WindowsApplication1.ANPRDemo
 	/// Thin wrappers over user32 clipboard calls. OpenClipboard must come before GetClipboardData,
 	/// and CloseClipboard releases it afterwards.
 	/// </summary>
-	public class Clipbrd : object
+	public class Clipbrd
 	{
 		#region Methods
 
