@@ -1,11 +1,5 @@
 namespace WindowsApplication1.My
 {
-    internal sealed partial class MySettings : global::System.Configuration.ApplicationSettingsBase {
-    }
-}
-
-namespace WindowsApplication1.My
-{
     
     [global::Microsoft.VisualBasic.HideModuleNameAttribute()]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
