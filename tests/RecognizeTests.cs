@@ -28,27 +28,27 @@ namespace WindowsApplication1.Tests
             }
             Process.Start(new ProcessStartInfo("xclip", "-selection clipboard -t image/bmp -i \"" + file + "\"") { UseShellExecute = false }).WaitForExit();
 
-            int ht = 0, count = 0;
+            int session = 0, count = 0;
             var values = new string[2];
             var buffer = new StringBuilder(65536);
             Clipbrd.OpenClipboard(0);
             int dib = Clipbrd.GetClipboardData(CF_DIB);
-            Assert.Equal(0, Anpr.ANPR_Init("demo", "demo", ref ht));
-            Assert.Equal(2, Anpr.ANPR_Recognize(ht, dib));
-            Assert.Equal(0, Anpr.ANPR_GetNumPlates(ht, ref count));
+            Assert.Equal(0, Anpr.ANPR_Init("demo", "demo", ref session));
+            Assert.Equal(2, Anpr.ANPR_Recognize(session, dib));
+            Assert.Equal(0, Anpr.ANPR_GetNumPlates(session, ref count));
             Assert.Equal(2, count);
             for (int i = 0; i < count; i++)
             {
                 int confidence = -1;
-                Assert.Equal(0, Anpr.ANPR_GetPlateValue(ht, i, buffer));
+                Assert.Equal(0, Anpr.ANPR_GetPlateValue(session, i, buffer));
                 values[i] = buffer.ToString();
                 var alternative = new StringBuilder(16);
-                Assert.Equal(0, Anpr.ANPR_GetAltCharacterValue(ht, i, 0, 0, alternative));
+                Assert.Equal(0, Anpr.ANPR_GetAltCharacterValue(session, i, 0, 0, alternative));
                 Assert.Equal(values[i].Substring(0, 1), alternative.ToString());
-                Assert.Equal(0, Anpr.ANPR_GetPlateConfidence(ht, i, ref confidence));
+                Assert.Equal(0, Anpr.ANPR_GetPlateConfidence(session, i, ref confidence));
                 Assert.InRange(confidence, 0, 100);
             }
-            Assert.Equal(0, Anpr.ANPR_Done(ht));
+            Assert.Equal(0, Anpr.ANPR_Done(session));
             Clipbrd.CloseClipboard();
             Assert.Equal(new[] { "ABC 123", "XYZ 789" }, values);
         }
